@@ -270,6 +270,7 @@ namespace Satel_Integration_Protocol                         //nasza przestrzeń
 
 
 
+            final_pass = new byte[8] { 255, 255, 255, 255, 255, 255, 255, 255 };   //no bytes of an earlier, longer code stay
             char[] passwordStringToArray = password_string.ToCharArray();           //we have to convert password neatly...
 
             int i;
