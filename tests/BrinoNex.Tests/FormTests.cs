@@ -1,5 +1,4 @@
 using System;
-using System.Collections.Generic;
 using System.Drawing;
 using System.IO;
 using System.Linq;
@@ -20,7 +19,6 @@ namespace BrinoNex.Tests
     {
         readonly string oldDir = Environment.CurrentDirectory;
         readonly string dir = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName());
-        readonly List<Form> forms = new List<Form>();
         readonly Ethm1Stub stub = new Ethm1Stub();
         readonly int port;
 
