@@ -54,6 +54,12 @@ namespace BrinoNex
                 blinkLED(); // migająca dioda
 
                 byte[] b = SatelEthm.checkOutputs();
+                // Without a whole answer (0x17 and 16 bytes), for example when the module is gone,
+                // the pairs keep the states read last.
+                if (b.Length < 17)
+                {
+                    return;
+                }
   
                 // byteOutputs is a multiple of 8 from 0 to 120, so the index runs from 1 to 16 and
                 // index 0 of the reply is never read. For example, "17 - 24" gives 16 / 8 + 1 = 3,
@@ -232,7 +238,7 @@ namespace BrinoNex
 
         private void btnSaveParametrs_Click(object sender, EventArgs e) // przypisuje dane pobrane z okna i zapisuje je do pliku xml
         {
-            if (txtAddressIP.Text == "" || mtxtPort.Text == "" || (string)cBOutputs.SelectedItem == "")
+            if (txtAddressIP.Text == "" || mtxtPort.Text == "" || Convert.ToString(cBOutputs.SelectedItem) == "")
             {
                 MessageBox.Show("Brak danych. Uzupełnij wszystkie parametry.");
             }
@@ -294,9 +300,10 @@ namespace BrinoNex
                 XmlSerializer xml = new XmlSerializer(typeof(UserPreferences));
 
                 XmlSerializer deserializer = new XmlSerializer(typeof(UserPreferences));
-                FileStream fileWrite = new FileStream("prefs.xml", FileMode.Open);
-                PP = (UserPreferences)deserializer.Deserialize(fileWrite);
-                fileWrite.Close();
+                using (FileStream fileWrite = new FileStream("prefs.xml", FileMode.Open))   // closed even when the file can't be read
+                {
+                    PP = (UserPreferences)deserializer.Deserialize(fileWrite);
+                }
   
                 txtAddressIP.Text = PP.AddressIP;
                 mtxtPort.Text = PP.Port.ToString();

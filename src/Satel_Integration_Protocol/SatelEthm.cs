@@ -21,6 +21,7 @@ namespace Satel_Integration_Protocol                         //nasza przestrzeń
             bool connectStatus = false;
             try                                                                     //przechwytujemy wszystkie ewentualne bledy(w tym wpisanie zlego adresu lub kiedy modul jest niedostepny)
             {
+                disconnectEthm();                                                   //an earlier connection is closed, not left open beside the new one
                 myClient = new TcpClient(addressIP, port);       //tworzymy nowego klienta w oparciu o gniazdo tcp/ip i podane na wejsciu dane
                 myStream = myClient.GetStream();                                    //pobieramy strumien danych 
                 connectStatus = true;
@@ -50,14 +51,17 @@ namespace Satel_Integration_Protocol                         //nasza przestrzeń
         //talk funcion
         public static byte[] talkEthm(byte[] tab)
         {
-            sendData(tab);
+            if (sendData(tab) == false)                                             //frame not sent: there is no answer to wait for
+            {
+                return new byte[0];
+            }
 
             return receiveData();
         }
 
 
         //sends data to module.
-        public static void sendData(byte[] tab)
+        public static bool sendData(byte[] tab)
         {
             System.Collections.Generic.List<byte> listOfBytes = new System.Collections.Generic.List<byte>();
             byte[] start_seq = { 0xFE, 0xFE };
@@ -97,10 +101,11 @@ namespace Satel_Integration_Protocol                         //nasza przestrzeń
                 byte[] final = listOfBytes.ToArray();
 
                 myStream.Write(final, 0, final.Length);
+                return true;
             }
             catch
             {
-                return;
+                return false;
             }
         }
 
@@ -117,7 +122,7 @@ namespace Satel_Integration_Protocol                         //nasza przestrzeń
             }
             catch
             {
-                return fromVerify;
+                return new byte[0];                                                 //no answer: the previous one is not handed on again
             }
             return fromVerify;
         }

@@ -166,6 +166,10 @@ namespace BrinoNex.Tests
             Assert.True(Pump(() => Find<Button>(f, "btnOn8").BackColor == Color.GreenYellow));
             Assert.Equal(Color.GreenYellow, Find<Button>(f, "btnOn2").BackColor);
             Assert.Equal(Color.Red, Find<Button>(f, "btnOff1").BackColor);
+
+            // The link drops: the pairs keep the states read last, never a stale answer.
+            SatelEthm.disconnectEthm();
+            Assert.False(Pump(() => Find<Button>(f, "btnOn8").BackColor != Color.GreenYellow));
         }
     }
 }

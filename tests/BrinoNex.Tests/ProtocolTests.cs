@@ -40,6 +40,29 @@ namespace BrinoNex.Tests
         }
 
         [Fact]
+        public void CheckOutputs_AfterTheModuleHangsUp_GivesNoStaleStates()
+        {
+            Ethm1Stub stub = new Ethm1Stub();
+            int port = stub.Start(0);
+            TcpListener hangsUp = new TcpListener(IPAddress.Loopback, 0);
+            hangsUp.Start();
+            try
+            {
+                Assert.True(SatelEthm.connectEthm("127.0.0.1", port));
+                Assert.Equal(17, SatelEthm.checkOutputs().Length);
+                Assert.True(SatelEthm.connectEthm("127.0.0.1", ((IPEndPoint)hangsUp.LocalEndpoint).Port));
+                hangsUp.AcceptTcpClient().Close();
+                Assert.Empty(SatelEthm.checkOutputs());
+            }
+            finally
+            {
+                SatelEthm.disconnectEthm();
+                stub.Stop();
+                hangsUp.Stop();
+            }
+        }
+
+        [Fact]
         public void Crc_And_PasswordPacking()
         {
             // the protocol's example frame: FE FE 09 D7 EB FE 0D
