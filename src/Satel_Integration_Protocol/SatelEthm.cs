@@ -18,19 +18,16 @@ namespace Satel_Integration_Protocol                         //nasza przestrzeń
         //funkcja laczaca z interfejsem
         public static bool connectEthm(String addressIP, int port)              //otrzymuje wszystkie dane do polaczenia na wejsciu
         {
-            bool connectStatus = false;
             try                                                                     //przechwytujemy wszystkie ewentualne bledy(w tym wpisanie zlego adresu lub kiedy modul jest niedostepny)
             {
                 disconnectEthm();                                                   //an earlier connection is closed, not left open beside the new one
                 myClient = new TcpClient(addressIP, port);       //tworzymy nowego klienta w oparciu o gniazdo tcp/ip i podane na wejsciu dane
                 myStream = myClient.GetStream();                                    //pobieramy strumien danych 
-                connectStatus = true;
-                return connectStatus;                                               //opuszczamy funkcje jezeli nie ma bledow
+                return true;                                                        //opuszczamy funkcje jezeli nie ma bledow
             }
             catch                                                                  //przechyytujemy bledy
             {
-                connectStatus = false;
-                return connectStatus;                                              //opuszczamy funkcje jednoczesnie informujac o wystapieniu bledu
+                return false;                                                      //opuszczamy funkcje jednoczesnie informujac o wystapieniu bledu
             }
         }
 
@@ -117,7 +114,6 @@ namespace Satel_Integration_Protocol                         //nasza przestrzeń
             try
             {
                 int BytesRead = myStream.Read(myBuffer, 0, myBuffer.Length);
-                string receivedData = BitConverter.ToString(myBuffer);
                 fromVerify = verifyReceive(myBuffer, BytesRead);
             }
             catch
@@ -151,8 +147,6 @@ namespace Satel_Integration_Protocol                         //nasza przestrzeń
 
             Array.Copy(frame, start_seq, verifyFrame, 0, t);                      //cutting unnecessary begin and end of frame
 
-            string intermediateString = BitConverter.ToString(verifyFrame);
-
             for (int i = 0; i < t; i++)
             {
                 if ((verifyFrame[i] == 0xFE) && (verifyFrame[i + 1] == 0xF0))
@@ -161,7 +155,7 @@ namespace Satel_Integration_Protocol                         //nasza przestrzeń
                 }
             }
 
-            int flag = 0;
+            int trimmedLength = 0;
             byte[] trimmedFrame = new byte[verifyFrame.Length];
             for (int i = 0; i < trimmedFrame.Length; i++)
             {
@@ -171,8 +165,8 @@ namespace Satel_Integration_Protocol                         //nasza przestrzeń
                 }
                 else
                 {
-                    trimmedFrame[flag] = verifyFrame[i];
-                    flag++;
+                    trimmedFrame[trimmedLength] = verifyFrame[i];
+                    trimmedLength++;
                 }
             }
 
@@ -182,9 +176,6 @@ namespace Satel_Integration_Protocol                         //nasza przestrzeń
             {
                 finalFrame[i] = trimmedFrame[i];
             }
-
-            string naString = BitConverter.ToString(finalFrame);
-
 
             byte[] goodFrame = new byte[finalFrame.Length - 2];
             byte[] crcFrame = new byte[2];
@@ -199,15 +190,7 @@ namespace Satel_Integration_Protocol                         //nasza przestrzeń
                 crcFrame[i] = finalFrame[finalFrame.Length - 2 + i];
             }
 
-            string bString = BitConverter.ToString(goodFrame);
-            string aString = BitConverter.ToString(crcFrame);
-
-
-            byte[] goodCrc = new byte[2];
-
-            goodCrc = calculate_crc(goodFrame);
-
-            string trimmedFrameString = BitConverter.ToString(goodCrc);
+            byte[] goodCrc = calculate_crc(goodFrame);
 
             if ((goodCrc[0] != crcFrame[0]) || (goodCrc[1] != crcFrame[1]))
             {
@@ -223,8 +206,7 @@ namespace Satel_Integration_Protocol                         //nasza przestrzeń
         {
 
             int bitNumber = (number - 1) % 8;
-            byte bitToSet = 0;
-            bitToSet = (byte)(1 << bitNumber);
+            byte bitToSet = (byte)(1 << bitNumber);
             array[(number - 1) / 8] |= bitToSet;
 
             return array;
@@ -235,8 +217,7 @@ namespace Satel_Integration_Protocol                         //nasza przestrzeń
             for (int i = 0; i < numbers.Length; i++)
             {
                 int bitNumber = (numbers[i] - 1) % 8;
-                byte bitToSet = 0;
-                bitToSet = (byte)(1 << bitNumber);
+                byte bitToSet = (byte)(1 << bitNumber);
                 array[(numbers[i] - 1) / 8] |= bitToSet;
             }
 
@@ -317,15 +298,13 @@ namespace Satel_Integration_Protocol                         //nasza przestrzeń
             };
 
             byte[] outputs = new byte[16];
-            byte[] tempPasswordArrayToPass = new byte[8];
 
             setBit(outputs, output);
-            tempPasswordArrayToPass = final_pass;
 
 
             for (int i = 1; i < 9; i++)
             {
-                outputOn[i] = tempPasswordArrayToPass[i - 1];
+                outputOn[i] = final_pass[i - 1];
             }
 
             for (int i = 9; i < 25; i++)
@@ -348,14 +327,12 @@ namespace Satel_Integration_Protocol                         //nasza przestrzeń
             };
 
             byte[] outputs = new byte[16];
-            byte[] tempPasswordArrayToPass = new byte[8];
 
             setBit(outputs, output);
-            tempPasswordArrayToPass = final_pass;
 
             for (int i = 1; i < 9; i++)
             {
-                outputOff[i] = tempPasswordArrayToPass[i - 1];
+                outputOff[i] = final_pass[i - 1];
             }
 
             for (int i = 9; i < 25; i++)
@@ -376,15 +353,13 @@ namespace Satel_Integration_Protocol                         //nasza przestrzeń
             };
 
             byte[] partitions = new byte[4];
-            byte[] tempPasswordArrayToPass = new byte[8];
 
             setBit(partitions, partition);
-            tempPasswordArrayToPass = final_pass;
 
 
             for (int i = 1; i < 9; i++)
             {
-                partitionLock[i] = tempPasswordArrayToPass[i - 1];
+                partitionLock[i] = final_pass[i - 1];
             }
 
             for (int i = 9; i < 13; i++)
@@ -405,15 +380,13 @@ namespace Satel_Integration_Protocol                         //nasza przestrzeń
             };
 
             byte[] partitions = new byte[4];
-            byte[] tempPasswordArrayToPass = new byte[8];
 
             setBit(partitions, partition);
-            tempPasswordArrayToPass = final_pass;
 
 
             for (int i = 1; i < 9; i++)
             {
-                partitionUnlock[i] = tempPasswordArrayToPass[i - 1];
+                partitionUnlock[i] = final_pass[i - 1];
             }
 
             for (int i = 9; i < 13; i++)
