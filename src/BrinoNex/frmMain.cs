@@ -260,11 +260,11 @@ namespace BrinoNex
                 prefs.Port = Convert.ToInt32(mtxtPort.Text);
                 prefs.outputSelected = cBOutputs.SelectedItem.ToString();
                 
-                XmlSerializer direncode = new XmlSerializer(typeof(UserPreferences));
+                XmlSerializer serializer = new XmlSerializer(typeof(UserPreferences));
                 // The relative name resolves against the current working directory, the same place
                 // frmMain_Load reads it from.
                 StreamWriter sw = new StreamWriter("prefs.xml");
-                direncode.Serialize(sw, prefs);
+                serializer.Serialize(sw, prefs);
                 sw.Close();
             }
         }
@@ -296,20 +296,18 @@ namespace BrinoNex
             // empty catch. The defaults above then remain.
             try
             {
-                UserPreferences PP = new UserPreferences();
-                XmlSerializer xml = new XmlSerializer(typeof(UserPreferences));
-
+                UserPreferences prefs;
                 XmlSerializer deserializer = new XmlSerializer(typeof(UserPreferences));
-                using (FileStream fileWrite = new FileStream("prefs.xml", FileMode.Open))   // closed even when the file can't be read
+                using (FileStream fileRead = new FileStream("prefs.xml", FileMode.Open))   // closed even when the file can't be read
                 {
-                    PP = (UserPreferences)deserializer.Deserialize(fileWrite);
+                    prefs = (UserPreferences)deserializer.Deserialize(fileRead);
                 }
   
-                txtAddressIP.Text = PP.AddressIP;
-                mtxtPort.Text = PP.Port.ToString();
+                txtAddressIP.Text = prefs.AddressIP;
+                mtxtPort.Text = prefs.Port.ToString();
                 // Setting SelectedItem fires the selection handler again, which recomputes
                 // byteOutputs from the saved text.
-                cBOutputs.SelectedItem = PP.outputSelected;
+                cBOutputs.SelectedItem = prefs.outputSelected;
   
                 AddressIP = txtAddressIP.Text;
                 Port = mtxtPort.Text;
